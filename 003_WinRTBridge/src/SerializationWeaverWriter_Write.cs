@@ -1,0 +1,11 @@
+namespace WinRTBridge
+{
+    using System.Security;
+    
+    
+    /// <summary>
+    /// Writes size bytes taken from the memory at ptr.
+    /// </summary>
+    [System.Security.SuppressUnmanagedCodeSecurity()]
+    internal delegate void SerializationWeaverWriter_Write(int ptr, int size);
+}

@@ -1,0 +1,43 @@
+using System;
+using BridgeInterface;
+
+namespace WinRTBridge
+{
+    /// <summary>
+    /// Reports type information and wraps objects as arrays for the native side.
+    /// </summary>
+    internal sealed class TypeInformationProvider : BridgeInterface.ITypeInformation
+    {
+        public long CastScriptingObjectToScriptingArray(long objectWrapper)
+        {
+            // A non-array object still gets a wrapper, with Length 0 and Ptr 0.
+            return GCHandleConverter.ObjectToGCHandle(new PinnedArrayWrapper(GCHandleConverter.GCHandleToObject(objectWrapper)));
+        }
+
+        public bool GetUnityType(long typeHandle, System.Int32 assemblyName, System.Int32 namespaze, System.Int32 name)
+        {
+            Type t = (Type)GCHandleConverter.GCHandleToObject(typeHandle);
+            // The three Int32 values are native output addresses, widened to IntPtr.
+            var result = AssemblyLoader.GetUnityType(t, (System.IntPtr)assemblyName, (System.IntPtr)namespaze, (System.IntPtr)name);
+
+            return result;
+        }
+
+        public bool GetUnityTypeFromObject(long objectHandle, System.Int32 assemblyName, System.Int32 namespaze, System.Int32 name)
+        {
+            var objectInstance = GCHandleConverter.GCHandleToObject(objectHandle);
+            var type = objectInstance.GetType();
+
+            return AssemblyLoader.GetUnityType(type, (System.IntPtr)assemblyName, (System.IntPtr)namespaze, (System.IntPtr)name);
+        }
+
+        public long CastObjectToArray(long objectHandle)
+        {
+            var objectInstance = GCHandleConverter.GCHandleToObject(objectHandle);
+            // A null object gives a null wrapper rather than an empty one.
+            var array = objectInstance != null ? new PinnedArrayWrapper(objectInstance) : null;
+            return GCHandleConverter.ObjectToGCHandle(array);
+        }
+
+    }
+}
