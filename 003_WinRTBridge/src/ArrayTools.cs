@@ -20,29 +20,41 @@ namespace WinRTBridge
     [Windows.Foundation.Metadata.Activatable(16777216u)]
     public sealed class ArrayTools : BridgeInterface.IArrayTools, IStringable
     {
+        public ArrayTools()
+        {
+        }
+
         /// <summary>
-        /// The members are extern: the bodies come from the runtime component, not from this
-        /// declaration.
+        /// The handle names either a raw array or the wrapper that CreateArray returns.
         /// </summary>
-        public extern ArrayTools();
+        static System.Array GetArray(long arrayObject)
+        {
+            var o = GCHandledObjects.GCHandleToObject(arrayObject);
+            var wrapper = o as PinnedArrayWrapper;
+            return (System.Array)(wrapper != null ? wrapper.ArrayObject : o);
+        }
         /// <summary>
         /// Arrays and element values travel as long handles; index is zero-based in the array the
         /// handle refers to.
         /// </summary>
-        public extern void SetArrayValue([In] long arrayObject, [In] int index, [In] long value);
-        public extern long GetArrayValue([In] long arrayObject, [In] int index);
+        public void SetArrayValue([In] long arrayObject, [In] int index, [In] long value) { GetArray(arrayObject).SetValue(GCHandledObjects.GCHandleToObject(value), index); }
+        public long GetArrayValue([In] long arrayObject, [In] int index) { return GCHandledObjects.ObjectToGCHandle(GetArray(arrayObject).GetValue(index)); }
         /// <summary>
         /// Strings get their own accessors taking object, since they are passed by value instead of
         /// as handles.
         /// </summary>
-        public extern void SetArrayStringValue([In] long arrayObject, [In] int index, [In] object value);
-        public extern object GetArrayStringValue([In] long arrayObject, [In] int index);
-        public extern int GetArrayLength([In] long arrayObject);
-        public extern object GetArrayObject([In] long arrayObject);
+        public void SetArrayStringValue([In] long arrayObject, [In] int index, [In] object value) { GetArray(arrayObject).SetValue(value, index); }
+        public object GetArrayStringValue([In] long arrayObject, [In] int index) { return GetArray(arrayObject).GetValue(index); }
+        public int GetArrayLength([In] long arrayObject) { return GetArray(arrayObject).Length; }
+        public object GetArrayObject([In] long arrayObject) { return GetArray(arrayObject); }
         /// <summary>
         /// Returns the address of the array's element data as a long.
         /// </summary>
-        public extern long GetArrayPointerToElement([In] long arrayObject);
-        extern string IStringable.ToString();
+        public long GetArrayPointerToElement([In] long arrayObject)
+        {
+            var wrapper = GCHandledObjects.GCHandleToObject(arrayObject) as PinnedArrayWrapper;
+            return wrapper != null ? wrapper.Ptr : 0;
+        }
+        string IStringable.ToString() { return base.ToString(); }
     }
 }

@@ -1,14 +1,6 @@
 using System.Runtime.InteropServices;
 using Windows.Foundation;
-using Windows.Foundation.Collections;
 using Windows.Foundation.Metadata;
-using Windows.UI.Xaml;
-using Windows.UI.Xaml.Controls;
-using Windows.UI.Xaml.Controls.Primitives;
-using Windows.UI.Xaml.Data;
-using Windows.UI.Xaml.Input;
-using Windows.UI.Xaml.Media;
-using Windows.UI.Xaml.Navigation;
 
 namespace WinRTBridge
 {
@@ -18,19 +10,27 @@ namespace WinRTBridge
     [Windows.Foundation.Metadata.Activatable(16777216u)]
     public sealed class ExceptionHandling : BridgeInterface.IExceptionHandling, IStringable
     {
-        public extern ExceptionHandling();
+        BridgeInterface.ExceptionHandler handler;
+
+        public ExceptionHandling()
+        {
+        }
         /// <summary>
         /// The handler given here receives exceptions reported through RaiseException.
         /// </summary>
-        public extern void SetupExceptionHandler([In] BridgeInterface.ExceptionHandler handler);
+        public void SetupExceptionHandler([In] BridgeInterface.ExceptionHandler handler) { this.handler = handler; }
         /// <summary>
         /// exceptionType is an integer code agreed with the native side.
         /// </summary>
-        public extern void RaiseException([In] int exceptionType, [In] string exceptionMessage);
+        public void RaiseException([In] int exceptionType, [In] string exceptionMessage) { handler(exceptionType, exceptionMessage); }
         /// <summary>
         /// Describes the exception held by the given handle.
         /// </summary>
-        public extern BridgeInterface.ExceptionDescription GetExceptionDescription([In] long handleId);
-        extern string IStringable.ToString();
+        public BridgeInterface.ExceptionDescription GetExceptionDescription([In] long handleId)
+        {
+            var e = (System.Exception)GCHandledObjects.GCHandleToObject(handleId);
+            return new BridgeInterface.ExceptionDescription { TypeName = e.GetType().FullName, Message = e.Message, StackTrace = e.StackTrace };
+        }
+        string IStringable.ToString() { return base.ToString(); }
     }
 }

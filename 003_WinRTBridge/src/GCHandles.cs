@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Windows.Foundation;
 
@@ -9,20 +10,35 @@ namespace WinRTBridge
     [Windows.Foundation.Metadata.Activatable(16777216u)]
     public sealed class GCHandles : BridgeInterface.IGCHandles, IStringable
     {
-        public extern GCHandles();
+        static Dictionary<int, GCHandle> handles = new Dictionary<int, GCHandle>();
+        static int lastHandle;
+
+        public GCHandles()
+        {
+        }
+
+        static int Add(object objWrapper, GCHandleType type)
+        {
+            handles[++lastHandle] = GCHandle.Alloc(objWrapper, type);
+            return lastHandle;
+        }
         /// <summary>
         /// Create and CreateWeak return int handles; each must be given back through Release.
         /// </summary>
-        public extern int Create([In] object objWrapper);
-        public extern int CreateWeak([In] object objWrapper);
-        public extern void Release([In] int handle);
-        public extern object GetObject([In] int handle);
+        public int Create([In] object objWrapper) { return Add(objWrapper, GCHandleType.Normal); }
+        public int CreateWeak([In] object objWrapper) { return Add(objWrapper, GCHandleType.Weak); }
+        public void Release([In] int handle)
+        {
+            handles[handle].Free();
+            handles.Remove(handle);
+        }
+        public object GetObject([In] int handle) { return handles[handle].Target; }
         /// <summary>
         /// The GC forms take and return long object handles rather than objects.
         /// </summary>
-        public extern int CreateGC([In] long objWrapper);
-        public extern int CreateWeakGC([In] long objWrapper);
-        public extern long GetObjectGC([In] int handle);
-        extern string IStringable.ToString();
+        public int CreateGC([In] long objWrapper) { return Create(GCHandledObjects.GCHandleToObject(objWrapper)); }
+        public int CreateWeakGC([In] long objWrapper) { return CreateWeak(GCHandledObjects.GCHandleToObject(objWrapper)); }
+        public long GetObjectGC([In] int handle) { return GCHandledObjects.ObjectToGCHandle(GetObject(handle)); }
+        string IStringable.ToString() { return base.ToString(); }
     }
 }

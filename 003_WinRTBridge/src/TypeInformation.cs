@@ -30,15 +30,15 @@ namespace WinRTBridge
         }
         
         /// <summary>
-        /// Names arrive as int pointers (assemblyName, namespaze, name), not strings. As written,
-        /// both lookups return false.
+        /// Names arrive as pointers to the native slots (assemblyName, namespaze, name), not
+        /// strings. As written, both lookups return false.
         /// </summary>
-        public bool GetUnityType([In] long typeHandle, [In] int assemblyName, [In] int namespaze, [In] int name)
+        public bool GetUnityType([In] long typeHandle, [In] long assemblyName, [In] long namespaze, [In] long name)
         {
             return default(bool);
         }
         
-        public bool GetUnityTypeFromObject([In] long objectHandle, [In] int assemblyName, [In] int namespaze, [In] int name)
+        public bool GetUnityTypeFromObject([In] long objectHandle, [In] long assemblyName, [In] long namespaze, [In] long name)
         {
             return default(bool);
         }

@@ -14,16 +14,15 @@ namespace WinRTBridge
             return GCHandleConverter.ObjectToGCHandle(new PinnedArrayWrapper(GCHandleConverter.GCHandleToObject(objectWrapper)));
         }
 
-        public bool GetUnityType(long typeHandle, System.Int32 assemblyName, System.Int32 namespaze, System.Int32 name)
+        public bool GetUnityType(long typeHandle, System.Int64 assemblyName, System.Int64 namespaze, System.Int64 name)
         {
             Type t = (Type)GCHandleConverter.GCHandleToObject(typeHandle);
-            // The three Int32 values are native output addresses, widened to IntPtr.
             var result = AssemblyLoader.GetUnityType(t, (System.IntPtr)assemblyName, (System.IntPtr)namespaze, (System.IntPtr)name);
 
             return result;
         }
 
-        public bool GetUnityTypeFromObject(long objectHandle, System.Int32 assemblyName, System.Int32 namespaze, System.Int32 name)
+        public bool GetUnityTypeFromObject(long objectHandle, System.Int64 assemblyName, System.Int64 namespaze, System.Int64 name)
         {
             var objectInstance = GCHandleConverter.GCHandleToObject(objectHandle);
             var type = objectInstance.GetType();

@@ -19,23 +19,21 @@ namespace WinRTBridge
         {
         }
         
+        static readonly global::WinRTBridge.WinRTBridge instance = new global::WinRTBridge.WinRTBridge();
+
         /// <summary>
-        /// As written, this returns null, so native code gets no instance from it.
+        /// Returns the shared bridge; every member hands on to BridgeImpl's.
         /// </summary>
         public static global::WinRTBridge.WinRTBridge GetInstance()
         {
-            return default(global::WinRTBridge.WinRTBridge);
+            return instance;
         }
         
-        /// <summary>
-        /// Every subsystem getter returns null as written. Callers must not dereference the result
-        /// without checking it.
-        /// </summary>
         public IExceptionHandling ExceptionHandling
         {
             get
             {
-                return default(IExceptionHandling);
+                return BridgeImpl.GetInstance().ExceptionHandling;
             }
         }
         
@@ -43,7 +41,7 @@ namespace WinRTBridge
         {
             get
             {
-                return default(IGCHandles);
+                return BridgeImpl.GetInstance().GCHandles;
             }
         }
         
@@ -51,7 +49,7 @@ namespace WinRTBridge
         {
             get
             {
-                return default(IMarshalling);
+                return BridgeImpl.GetInstance().Marshalling;
             }
         }
         
@@ -59,7 +57,7 @@ namespace WinRTBridge
         {
             get
             {
-                return default(IMethodTools);
+                return BridgeImpl.GetInstance().MethodTools;
             }
         }
         
@@ -67,7 +65,7 @@ namespace WinRTBridge
         {
             get
             {
-                return default(IObjectInstantiation);
+                return BridgeImpl.GetInstance().ObjectInstantiation;
             }
         }
         
@@ -75,7 +73,7 @@ namespace WinRTBridge
         {
             get
             {
-                return default(ITypeInformation);
+                return BridgeImpl.GetInstance().TypeInformation;
             }
         }
         
@@ -83,7 +81,7 @@ namespace WinRTBridge
         {
             get
             {
-                return default(IUnityEngineObjectTools);
+                return BridgeImpl.GetInstance().UnityEngineObjectTools;
             }
         }
         
@@ -91,7 +89,7 @@ namespace WinRTBridge
         {
             get
             {
-                return default(IUtils);
+                return BridgeImpl.GetInstance().Utils;
             }
         }
         
@@ -99,7 +97,7 @@ namespace WinRTBridge
         {
             get
             {
-                return default(IGCHandledObjects);
+                return BridgeImpl.GetInstance().GCHandledObjects;
             }
         }
         
@@ -107,7 +105,7 @@ namespace WinRTBridge
         {
             get
             {
-                return default(IArrayTools);
+                return BridgeImpl.GetInstance().ArrayTools;
             }
         }
         
@@ -117,7 +115,7 @@ namespace WinRTBridge
         /// </summary>
         public IScriptingPinnedArray CreateArrayFromNativeArray([In][ReadOnlyArray()] object[] objs)
         {
-            return default(IScriptingPinnedArray);
+            return BridgeImpl.GetInstance().CreateArrayFromNativeArray(objs);
         }
         
         /// <summary>
@@ -134,6 +132,7 @@ namespace WinRTBridge
                     [In] long serializationReader_ReadAnimationCurve, 
                     [In] long serializationReader_ReadGradient)
         {
+            BridgeImpl.GetInstance().SetupSerializationReader(serializationReader_Align, serializationReader_Read, serializationReader_ReadPPtr, serializationReader_ReadGUIStyle, serializationReader_ReadRectOffset, serializationReader_ReadAnimationCurve, serializationReader_ReadGradient);
         }
         
         /// <summary>
@@ -148,6 +147,7 @@ namespace WinRTBridge
                     [In] long serializationWriter_WriteAnimationCurve, 
                     [In] long serializationWriter_WriteGradient)
         {
+            BridgeImpl.GetInstance().SetupSerializationWriter(serializationWriter_Align, serializationWriter_Write, serializationWriter_WritePPtr, serializationWriter_WriteGUIStyle, serializationWriter_WriteRectOffset, serializationWriter_WriteAnimationCurve, serializationWriter_WriteGradient);
         }
         
         /// <summary>
@@ -155,6 +155,7 @@ namespace WinRTBridge
         /// </summary>
         public void SetupSerializationRemapper([In] long serializationRemapper_Remapper)
         {
+            BridgeImpl.GetInstance().SetupSerializationRemapper(serializationRemapper_Remapper);
         }
     }
 }

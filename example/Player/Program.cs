@@ -1,0 +1,72 @@
+// Plays the native player: it starts the bridge, hands it the host's input and prints what comes
+// back from each service.
+using System;
+using System.Runtime.InteropServices;
+using WinRTBridge;
+
+static unsafe class Program
+{
+    static int CreateWeakToGarbage(BridgeInterface.IGCHandles handles)
+    {
+        return handles.CreateWeak(new object());
+    }
+
+    static void Main()
+    {
+        var bridge = WinRTBridge.WinRTBridge.GetInstance();
+        var utils = bridge.Utils;
+        Console.WriteLine("Assemblies loaded: " + utils.LoadAssemblies("UnityEngine\r\nUnityEngineProxy\n"));
+        Console.WriteLine("Loading NoSuchAssembly gives " + utils.LoadAssemblies("NoSuchAssembly") + ": " + utils.LoadAssembliesError.Split('\n')[1].Trim());
+        utils.SetupDelegates();
+        Console.WriteLine("Proxy set up " + UnityEngineProxy.InternalCalls.SetupDelegatesCalls + " time(s), platform invoke supported: " + utils.IsPlatformInvokeSupported());
+
+        bridge.ExceptionHandling.SetupExceptionHandler((type, message) => Console.WriteLine("Exception handler got " + type + ": " + message));
+        bridge.ExceptionHandling.RaiseException(2, "raised by the host");
+        var description = bridge.ExceptionHandling.GetExceptionDescription(GCHandledObjects.ObjectToGCHandle(new InvalidOperationException("held by a handle")));
+        Console.WriteLine("Exception description: " + description.TypeName + ": " + description.Message);
+
+        var objects = bridge.GCHandledObjects;
+        long kept = GCHandledObjects.ObjectToGCHandleRetain("kept");
+        long temporary = GCHandledObjects.ObjectToGCHandle(true);
+        Console.WriteLine("Handles " + kept + " and " + temporary + ": " + objects.AllocatedObjectCount + " in " + objects.BlockCount + " block(s), references at 0x" + objects.GetPointerToReferences(0).ToString("x") + ", bool " + objects.ConvertObjectToBool(temporary));
+        objects.FreeHandles();
+        objects.ValidateBlocks();
+        Console.WriteLine("After FreeHandles: " + GCHandledObjects.GCHandleToObject(kept) + ", " + (GCHandledObjects.GCHandleToObject(temporary) ?? "(freed)"));
+
+        int strong = bridge.GCHandles.CreateGC(kept);
+        int weak = CreateWeakToGarbage(bridge.GCHandles);
+        GC.Collect();
+        Console.WriteLine("GC handles: strong " + strong + " holds " + GCHandledObjects.GCHandleToObject(bridge.GCHandles.GetObjectGC(strong)) + ", weak " + weak + " holds " + (bridge.GCHandles.GetObject(weak) ?? "(collected)"));
+        bridge.GCHandles.Release(strong);
+        bridge.GCHandles.Release(weak);
+
+        long intType = GCHandledObjects.ObjectToGCHandle(typeof(int));
+        long numbers = bridge.ObjectInstantiation.CreateArray(intType, 3);
+        bridge.ArrayTools.SetArrayValue(numbers, 1, GCHandledObjects.ObjectToGCHandle(42));
+        Console.WriteLine("int[" + bridge.ArrayTools.GetArrayLength(numbers) + "]: [1] = " + GCHandledObjects.GCHandleToObject(bridge.ArrayTools.GetArrayValue(numbers, 1)) + ", data at 0x" + bridge.ArrayTools.GetArrayPointerToElement(numbers).ToString("x"));
+        long words = bridge.ObjectInstantiation.CreateArray(GCHandledObjects.ObjectToGCHandle(typeof(string)), 2);
+        bridge.ArrayTools.SetArrayStringValue(words, 0, "word");
+        Console.WriteLine("string[2]: [0] = " + bridge.ArrayTools.GetArrayStringValue(words, 0) + ", data at 0x" + bridge.ArrayTools.GetArrayPointerToElement(words).ToString("x"));
+        var grid = (BridgeInterface.IScriptingPinnedArray)GCHandledObjects.GCHandleToObject(bridge.ObjectInstantiation.CreateArray3D(intType, 2, 3, 4));
+        Console.WriteLine("3D array of " + grid.Length + " at 0x" + grid.Ptr.ToString("x"));
+        var pinned = bridge.CreateArrayFromNativeArray(new object[] { "first", 2 });
+        Console.WriteLine("Pinned array from native: " + pinned.Length + " values, [0] = " + pinned.GetValue(0) + ", Ptr " + pinned.Ptr);
+
+        var texture = new UnityEngine.Texture();
+        long textureHandle = GCHandledObjects.ObjectToGCHandle(texture);
+        bridge.UnityEngineObjectTools.ScriptingObjectSetReferenceDataInstanceID(texture, 7);
+        bridge.UnityEngineObjectTools.ScriptingObjectSetReferenceDataCachedPtrGC(textureHandle, 99);
+        Console.WriteLine("Engine object: instance ID " + bridge.UnityEngineObjectTools.ScriptingObjectGetReferenceDataInstanceIDGC(textureHandle) + ", cached pointer " + bridge.UnityEngineObjectTools.ScriptingObjectGetReferenceDataCachedPtr(texture));
+
+        long* slots = stackalloc long[3];
+        bridge.TypeInformation.GetUnityTypeFromObject(textureHandle, (long)&slots[0], (long)&slots[1], (long)&slots[2]);
+        Console.WriteLine("Type of the texture: " + Marshal.PtrToStringUTF8((IntPtr)slots[0]) + ", " + Marshal.PtrToStringUTF8((IntPtr)slots[1]) + ", " + Marshal.PtrToStringUTF8((IntPtr)slots[2]));
+        var cast = (BridgeInterface.IScriptingPinnedArray)GCHandledObjects.GCHandleToObject(bridge.TypeInformation.CastObjectToArray(GCHandledObjects.ObjectToGCHandle(new[] { 1.5, 2.5 })));
+        Console.WriteLine("double[] as array wrapper: " + cast.Length + " values at 0x" + cast.Ptr.ToString("x"));
+
+        utils.ScriptingGUIContentToTempNative(new UnityEngine.GUIContent { tooltip = "tip" }, (text, tooltip, image) => Console.WriteLine("GUI content: " + text + ", " + tooltip + ", " + (image ?? "no image")));
+        utils.ScriptingGUIContentToTempNativeGC(GCHandledObjects.ObjectToGCHandle(new UnityEngine.GUIContent { text = "Play", image = texture }), (text, tooltip, image) => Console.WriteLine("GUI content (GC): " + text + ", " + (tooltip ?? "no tooltip") + ", image handle " + image));
+
+        Console.WriteLine("Same object: " + utils.CompareObjects(kept, GCHandledObjects.ObjectToGCHandle(GCHandledObjects.GCHandleToObject(kept))) + ", GC generations 0-" + utils.GCMaxGeneration() + ", " + utils.GCGetTotalMemory(false) + " bytes in use");
+    }
+}
