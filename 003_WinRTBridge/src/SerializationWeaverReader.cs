@@ -34,17 +34,16 @@ namespace WinRTBridge
 
         public void Align() { _serializationReader_Align(); }
         /// <summary>
-        /// Each read passes the address of a stack local together with its byte count. Addresses
-        /// are cast to int, which assumes 32-bit pointers.
+        /// Each read passes the address of a stack local together with its byte count.
         /// </summary>
-        public unsafe byte ReadByte() { var value = new byte(); _serializationReader_Read((int)(&value), 1); return value; }
-        public unsafe int ReadInt32() {var value = new int(); _serializationReader_Read((int)(&value), 4); return value; }
-        public unsafe float ReadSingle() {var value = new float(); _serializationReader_Read((int)(&value), 4); return value; }
-        public unsafe double ReadDouble() {var value = new double(); _serializationReader_Read((int)(&value), 8); return value; }
+        public unsafe byte ReadByte() { var value = new byte(); _serializationReader_Read((System.IntPtr)(&value), 1); return value; }
+        public unsafe int ReadInt32() {var value = new int(); _serializationReader_Read((System.IntPtr)(&value), 4); return value; }
+        public unsafe float ReadSingle() {var value = new float(); _serializationReader_Read((System.IntPtr)(&value), 4); return value; }
+        public unsafe double ReadDouble() {var value = new double(); _serializationReader_Read((System.IntPtr)(&value), 8); return value; }
         /// <summary>
         /// Stored as one byte; any non-zero value reads as true.
         /// </summary>
-        public unsafe bool ReadBoolean() {var value = new byte(); _serializationReader_Read((int)(&value), 1); return value != 0; }
+        public unsafe bool ReadBoolean() {var value = new byte(); _serializationReader_Read((System.IntPtr)(&value), 1); return value != 0; }
 
         /// <summary>
         /// The format is an Int32 byte count, then the UTF-8 bytes, then an Align. A count of 0
@@ -58,7 +57,7 @@ namespace WinRTBridge
             // The buffer is pinned only for the native copy so its address stays fixed while the
             // copy runs.
             GCHandle bytesHandle = GCHandle.Alloc(bytes, GCHandleType.Pinned);
-            _serializationReader_Read((int)bytesHandle.AddrOfPinnedObject(), length);
+            _serializationReader_Read(bytesHandle.AddrOfPinnedObject(), length);
             bytesHandle.Free();
 
             Align();
@@ -96,8 +95,8 @@ namespace WinRTBridge
         /// The matrix is transposed after reading, mirroring the transpose in WriteMatrix4x4, so
         /// the stored layout differs from the in-memory one.
         /// </summary>
-        public unsafe Matrix4x4 ReadMatrix4x4() { var value = new UnityEngine.Matrix4x4(); _serializationReader_Read((int)(&value), sizeof(UnityEngine.Matrix4x4));return value.transpose; }
-        public unsafe Color32 ReadColor32() { var value = new UnityEngine.Color32(); _serializationReader_Read((int)(&value), sizeof(UnityEngine.Color32)); return value; }
+        public unsafe Matrix4x4 ReadMatrix4x4() { var value = new UnityEngine.Matrix4x4(); _serializationReader_Read((System.IntPtr)(&value), sizeof(UnityEngine.Matrix4x4));return value.transpose; }
+        public unsafe Color32 ReadColor32() { var value = new UnityEngine.Color32(); _serializationReader_Read((System.IntPtr)(&value), sizeof(UnityEngine.Color32)); return value; }
 
         /// <summary>
         /// Unlike ReadString, no Align follows the byte data.
@@ -108,7 +107,7 @@ namespace WinRTBridge
             byte[] value = new byte[count];
             fixed(byte* arrayPtr = value)
             {
-                _serializationReader_Read((int)arrayPtr, count);
+                _serializationReader_Read((System.IntPtr)arrayPtr, count);
             }
             return value;
         }

@@ -4,8 +4,8 @@ namespace WinRTBridge
     
     
     /// <summary>
-    /// Reads size bytes into the memory at the int pointer ptr.
+    /// Reads size bytes into the memory at ptr.
     /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal delegate void SerializationWeaverReader_Read(int ptr, int size);
+    internal delegate void SerializationWeaverReader_Read(System.IntPtr ptr, int size);
 }

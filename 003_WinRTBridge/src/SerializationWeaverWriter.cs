@@ -34,14 +34,14 @@ namespace WinRTBridge
         }
 
         public void Align() { _serializationWriter_Align();}
-        public unsafe void WriteByte(byte value) { _serializationWriter_Write((int)(&value), 1); }
-        public unsafe void WriteInt32(int value) {_serializationWriter_Write((int) (&value), 4);}
-        public unsafe void WriteSingle(float value) {_serializationWriter_Write((int) (&value), 4);}
-        public unsafe void WriteDouble(double value) {_serializationWriter_Write((int) (&value), 8);}
+        public unsafe void WriteByte(byte value) { _serializationWriter_Write((System.IntPtr)(&value), 1); }
+        public unsafe void WriteInt32(int value) {_serializationWriter_Write((System.IntPtr)(&value), 4);}
+        public unsafe void WriteSingle(float value) {_serializationWriter_Write((System.IntPtr)(&value), 4);}
+        public unsafe void WriteDouble(double value) {_serializationWriter_Write((System.IntPtr)(&value), 8);}
         /// <summary>
         /// Booleans are written as one byte, 1 or 0.
         /// </summary>
-        public unsafe void WriteBoolean(bool value) { byte temp = (byte)(value ? 1 : 0); _serializationWriter_Write((int)(&temp), 1); }
+        public unsafe void WriteBoolean(bool value) { byte temp = (byte)(value ? 1 : 0); _serializationWriter_Write((System.IntPtr)(&temp), 1); }
 
         public void WriteString(string value)
         {
@@ -53,7 +53,7 @@ namespace WinRTBridge
             WriteInt32(bytes.Length);
 
             GCHandle bytesHandle = GCHandle.Alloc(bytes, GCHandleType.Pinned);
-            _serializationWriter_Write((int)bytesHandle.AddrOfPinnedObject(), bytes.Length);
+            _serializationWriter_Write(bytesHandle.AddrOfPinnedObject(), bytes.Length);
             bytesHandle.Free();
 
             Align();
@@ -73,8 +73,8 @@ namespace WinRTBridge
         /// <summary>
         /// The matrix is written transposed; the reader transposes it back.
         /// </summary>
-        public unsafe void WriteMatrix4x4(ref Matrix4x4 value) {var temp = value.transpose;_serializationWriter_Write((int)(&temp), sizeof(UnityEngine.Matrix4x4)); }
-        public unsafe void WriteColor32(Color32 value) {_serializationWriter_Write((int)(&value), sizeof(UnityEngine.Color32));}
+        public unsafe void WriteMatrix4x4(ref Matrix4x4 value) {var temp = value.transpose;_serializationWriter_Write((System.IntPtr)(&temp), sizeof(UnityEngine.Matrix4x4)); }
+        public unsafe void WriteColor32(Color32 value) {_serializationWriter_Write((System.IntPtr)(&value), sizeof(UnityEngine.Color32));}
 
         public unsafe void WriteArrayOfByte(byte[] value)
         {
@@ -88,7 +88,7 @@ namespace WinRTBridge
             WriteInt32(value.Length);
             fixed (byte* valuePtr = value)
             {
-                _serializationWriter_Write((int)valuePtr, value.Length);
+                _serializationWriter_Write((System.IntPtr)valuePtr, value.Length);
             }
         }
 

@@ -7,5 +7,5 @@ namespace WinRTBridge
     /// Writes size bytes taken from the memory at ptr.
     /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal delegate void SerializationWeaverWriter_Write(int ptr, int size);
+    internal delegate void SerializationWeaverWriter_Write(System.IntPtr ptr, int size);
 }

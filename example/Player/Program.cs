@@ -67,6 +67,24 @@ static unsafe class Program
         utils.ScriptingGUIContentToTempNative(new UnityEngine.GUIContent { tooltip = "tip" }, (text, tooltip, image) => Console.WriteLine("GUI content: " + text + ", " + tooltip + ", " + (image ?? "no image")));
         utils.ScriptingGUIContentToTempNativeGC(GCHandledObjects.ObjectToGCHandle(new UnityEngine.GUIContent { text = "Play", image = texture }), (text, tooltip, image) => Console.WriteLine("GUI content (GC): " + text + ", " + (tooltip ?? "no tooltip") + ", image handle " + image));
 
+        HostStream.Setup(bridge);
+        var target = new UnityEngine.Texture { m_InstanceID = 5 };
+        HostStream.objectsById[5] = target;
+        HostStream.objectsById[6] = new UnityEngine.Texture { m_InstanceID = 6 };
+        var matrix = new UnityEngine.Matrix4x4 { m00 = 1, m01 = 2, m33 = 3 };
+        var style = new UnityEngine.GUIStyle();
+        var writer = UnityEngine.Serialization.SerializedStateWriter.Instance;
+        writer.WriteInt32(42); writer.WriteSingle(0.5f); writer.WriteBoolean(true); writer.WriteString("saved text"); writer.WriteArrayOfByte(new byte[] { 1, 2, 3 });
+        writer.WriteMatrix4x4(ref matrix); writer.WriteColor32(new UnityEngine.Color32(10, 20, 30, 255)); writer.WriteUnityEngineObject(target); writer.WriteGUIStyle(style);
+        Console.WriteLine("Serialized through the host (GUIStyle " + style.m_Ptr + "):");
+        HostStream.Rewind();
+        var reader = UnityEngine.Serialization.SerializedStateReader.Instance;
+        Console.WriteLine("  read back: " + reader.ReadInt32() + ", " + reader.ReadSingle() + ", " + reader.ReadBoolean() + ", \"" + reader.ReadString() + "\", bytes " + string.Join(" ", reader.ReadArrayOfByte()));
+        var readMatrix = reader.ReadMatrix4x4();
+        var color = reader.ReadColor32();
+        Console.WriteLine("  matrix m00 " + readMatrix.m00 + " m01 " + readMatrix.m01 + " m33 " + readMatrix.m33 + ", color " + color.r + "/" + color.g + "/" + color.b + "/" + color.a + ", object " + ((UnityEngine.Object)reader.ReadUnityEngineObject()).m_InstanceID);
+        Console.WriteLine("  GUIStyle read as native struct " + ((UnityEngine.GUIStyle)reader.ReadGUIStyle()).m_Ptr + "; object 5 remaps to " + ((UnityEngine.Object)UnityEngine.Serialization.PPtrRemapper.Instance.GetNewInstanceToReplaceOldInstance(target)).m_InstanceID);
+
         Console.WriteLine("Same object: " + utils.CompareObjects(kept, GCHandledObjects.ObjectToGCHandle(GCHandledObjects.GCHandleToObject(kept))) + ", GC generations 0-" + utils.GCMaxGeneration() + ", " + utils.GCGetTotalMemory(false) + " bytes in use");
     }
 }
