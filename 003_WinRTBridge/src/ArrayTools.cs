@@ -27,7 +27,7 @@ namespace WinRTBridge
         /// <summary>
         /// The handle names either a raw array or the wrapper that CreateArray returns.
         /// </summary>
-        static System.Array GetArray(long arrayObject)
+        internal static System.Array GetArray(long arrayObject)
         {
             var o = GCHandledObjects.GCHandleToObject(arrayObject);
             var wrapper = o as PinnedArrayWrapper;

@@ -85,6 +85,13 @@ static unsafe class Program
         Console.WriteLine("  matrix m00 " + readMatrix.m00 + " m01 " + readMatrix.m01 + " m33 " + readMatrix.m33 + ", color " + color.r + "/" + color.g + "/" + color.b + "/" + color.a + ", object " + ((UnityEngine.Object)reader.ReadUnityEngineObject()).m_InstanceID);
         Console.WriteLine("  GUIStyle read as native struct " + ((UnityEngine.GUIStyle)reader.ReadGUIStyle()).m_Ptr + "; object 5 remaps to " + ((UnityEngine.Object)UnityEngine.Serialization.PPtrRemapper.Instance.GetNewInstanceToReplaceOldInstance(target)).m_InstanceID);
 
+        var marshalling = bridge.Marshalling;
+        marshalling.SetupMarshalCallbacks(null, null, null, null, (prefab, bendFactor) => Console.WriteLine("Tree prototype to native: prefab handle " + prefab + ", bend factor " + bendFactor), null, null, null, null);
+        marshalling.MarshallManagedMonoTreePrototype(GCHandledObjects.ObjectToGCHandle(new UnityEngine.TreePrototype { m_Prefab = new UnityEngine.GameObject(), m_BendFactor = 0.3f }));
+        var request = new UnityEngine.ResourceRequest();
+        marshalling.MarshallNativeResourceRequestTo(77, "Textures/grass", GCHandledObjects.ObjectToGCHandle(typeof(UnityEngine.Texture2D)), GCHandledObjects.ObjectToGCHandle(request));
+        Console.WriteLine("Resource request from native: m_Ptr " + request.m_Ptr + ", path " + request.m_Path + ", type " + request.m_Type.Name + "; first field read back " + marshalling.MarshalFirstFieldIntoNativePtr(request));
+
         Console.WriteLine("Same object: " + utils.CompareObjects(kept, GCHandledObjects.ObjectToGCHandle(GCHandledObjects.GCHandleToObject(kept))) + ", GC generations 0-" + utils.GCMaxGeneration() + ", " + utils.GCGetTotalMemory(false) + " bytes in use");
     }
 }

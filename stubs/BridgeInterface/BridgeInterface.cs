@@ -156,8 +156,8 @@ namespace BridgeInterface
         int MarshalFirstFieldIntoNativePtr(object instance);
         void MarshalNativePtrIntoFirstFieldGC(long instance, int ptr);
         int MarshalFirstFieldIntoNativePtrGC(long instance);
-        int GetMarshalFirstFieldIntoNativePtrDelegatePtr();
-        int GetMarshalNativePtrIntoFirstFieldDelegatePtr();
+        long GetMarshalFirstFieldIntoNativePtrDelegatePtr();
+        long GetMarshalNativePtrIntoFirstFieldDelegatePtr();
         void SetupMarshalCallbacks(MarshalSetMonoLOD marshalSetMonoLOD, MarshalSetNavMeshPath marshalSetNavMeshPath, MarshalSetMonoGUIContent marshalSetMonoGUIContent, MarshalSetLightmapDataMono marshalSetLightmapDataMono, MarshalSetMonoTreePrototype marshalSetMonoTreePrototype, MarshalSetMonoDetailPrototype1 marshalSetMonoDetailPrototype1, MarshalSetMonoDetailPrototype2 marshalSetMonoDetailPrototype2, MarshalSetMonoSplatPrototype marshalSetMonoSplatPrototype, MarshalSetScriptingCharacterInfo marshalSetCharacterInfo);
         int MarshalGetAssetBundleCreateRequestPtr(long so);
         void MarshallManagedMonoLOD(long so);
