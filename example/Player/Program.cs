@@ -1,6 +1,7 @@
 // Plays the native player: it starts the bridge, hands it the host's input and prints what comes
 // back from each service.
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using WinRTBridge;
 
@@ -91,6 +92,15 @@ static unsafe class Program
         var request = new UnityEngine.ResourceRequest();
         marshalling.MarshallNativeResourceRequestTo(77, "Textures/grass", GCHandledObjects.ObjectToGCHandle(typeof(UnityEngine.Texture2D)), GCHandledObjects.ObjectToGCHandle(request));
         Console.WriteLine("Resource request from native: m_Ptr " + request.m_Ptr + ", path " + request.m_Path + ", type " + request.m_Type.Name + "; first field read back " + marshalling.MarshalFirstFieldIntoNativePtr(request));
+
+        var bindings = new List<UnityEngine.Internal.Types.TypeInfoBase>();
+        foreach (var type in typeof(UnityEngine.Internal.Types.TaskTypeBinding).Assembly.GetTypes())
+            if (type.IsSubclassOf(typeof(UnityEngine.Internal.Types.TypeInfoBase)))
+                bindings.Add((UnityEngine.Internal.Types.TypeInfoBase)Activator.CreateInstance(type));
+        int filled = 0;
+        for (int offset = 0; offset < UnityEngine.Internal.Types.NativeHeap.Size; offset += 4)
+            if (*(int*)(UnityEngine.Internal.Types.NativeHeap.data + offset) != 0) { filled++; offset += 4; }
+        Console.WriteLine(bindings.Count + " type bindings filled " + filled + " callback slots; the Task binding's system type is " + new UnityEngine.Internal.Types.TaskTypeBinding().GetSystemType());
 
         Console.WriteLine("Same object: " + utils.CompareObjects(kept, GCHandledObjects.ObjectToGCHandle(GCHandledObjects.GCHandleToObject(kept))) + ", GC generations 0-" + utils.GCMaxGeneration() + ", " + utils.GCGetTotalMemory(false) + " bytes in use");
     }
