@@ -1,5 +1,3 @@
-using UnityEngine.Events;
-using UnityEngine.VR.WSA.Input;
 using WinRTBridge;
 
 /// <summary>

@@ -102,6 +102,26 @@ static unsafe class Program
             if (*(int*)(UnityEngine.Internal.Types.NativeHeap.data + offset) != 0) { filled++; offset += 4; }
         Console.WriteLine(bindings.Count + " type bindings filled " + filled + " callback slots; the Task binding's system type is " + new UnityEngine.Internal.Types.TaskTypeBinding().GetSystemType());
 
+        var detector = new UnityEngine.GameObject().AddComponent<FingerUpDetector>();
+        detector.OnFingerUp += e => Console.WriteLine("OnFingerUp: " + e.Name + " for finger " + e.Finger.Index + ", held " + ((FingerUpEvent)e).TimeHeldDown + " s");
+        var finger = FingerGestures.Fingers[0];
+        UnityEngine.Time.time = 10f;
+        finger.Update(true);
+        detector.Update();
+        UnityEngine.Time.time = 10.75f;
+        finger.Update(false);
+        detector.Update();
+
+        var tap = new TapRecognizer();
+        tap.StateChanged += g => Console.WriteLine("Tap recognizer saw state " + g.State);
+        tap.OnGesture += g => Console.WriteLine("Tap raised at " + g.State);
+        long tapHandle = GCHandledObjects.ObjectToGCHandle(tap);
+        foreach (var state in new[] { GestureRecognitionState.Started, GestureRecognitionState.Ended })
+        {
+            long gesture = GCHandledObjects.ObjectToGCHandle(new TapGesture { State = state });
+            DiscreteGestureRecognizer<TapGesture>.InvokeTapStateChanged(tapHandle, &gesture);
+        }
+
         Console.WriteLine("Same object: " + utils.CompareObjects(kept, GCHandledObjects.ObjectToGCHandle(GCHandledObjects.GCHandleToObject(kept))) + ", GC generations 0-" + utils.GCMaxGeneration() + ", " + utils.GCGetTotalMemory(false) + " bytes in use");
     }
 }

@@ -9,7 +9,7 @@ namespace UnityEngine
     public struct Color { public float r, g, b, a; public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; } }
     public struct Rect { public float x, y, width, height; public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; } }
 
-    public class GameObject : Object { }
+    public partial class GameObject : Object { }
     public class Texture2D : Texture { }
     public class Renderer : Object { }
     public class Collider : Object { }
