@@ -122,6 +122,12 @@ static unsafe class Program
             DiscreteGestureRecognizer<TapGesture>.InvokeTapStateChanged(tapHandle, &gesture);
         }
 
+        System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Windows.Storage.ApplicationData.Current.LocalFolder.Path, "Saves"));
+        using (var writerStream = new System.IO.StreamWriter(WinRTLegacy.UnityFileStreams.OpenFileForWriting("ms-appdata:///local/Saves/Slot1.txt")))
+            writerStream.Write("level=3; score=1200");
+        using (var readerStream = new System.IO.StreamReader(WinRTLegacy.UnityFileStreams.OpenFileForReading(new Uri("ms-appdata:///local/Saves/Slot1.txt"))))
+            Console.WriteLine("Read back from ms-appdata:///local/Saves/Slot1.txt: " + readerStream.ReadToEnd());
+
         Console.WriteLine("Same object: " + utils.CompareObjects(kept, GCHandledObjects.ObjectToGCHandle(GCHandledObjects.GCHandleToObject(kept))) + ", GC generations 0-" + utils.GCMaxGeneration() + ", " + utils.GCGetTotalMemory(false) + " bytes in use");
     }
 }

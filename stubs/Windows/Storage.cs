@@ -35,13 +35,15 @@ namespace Windows.Storage
             Directory.CreateDirectory(path);
         }
 
-        public string Name { get { return Path.GetFileName(path); } }
+        public string Name { get { return System.IO.Path.GetFileName(path); } }
+
+        public string Path { get { return path; } }
 
         public IAsyncOperation<StorageFile> CreateFileAsync(string desiredName, CreationCollisionOption options)
         {
             return new AsyncOperation<StorageFile>(() =>
             {
-                var file = new StorageFile(Path.Combine(path, desiredName));
+                var file = new StorageFile(System.IO.Path.Combine(path, desiredName));
                 File.WriteAllBytes(file.path, new byte[0]);
                 return file;
             });
