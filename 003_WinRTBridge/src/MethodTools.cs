@@ -17,9 +17,9 @@ namespace WinRTBridge
         }
         
         /// <summary>
-        /// The table is passed as an int pointer, so it is 32 bits wide here.
+        /// The table's address is passed as a long, wide enough for a 64-bit pointer.
         /// </summary>
-        public void InitializeFunctionTable([In] int table)
+        public void InitializeFunctionTable([In] long table)
         {
         }
     }

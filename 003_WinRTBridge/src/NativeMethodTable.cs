@@ -62,11 +62,10 @@ namespace WinRTBridge {
 
 
 		/// <summary>
-		/// table is the address of a native array of pointer-sized slots, passed as an int, which
-		/// limits it to 32-bit addresses. The slot order written at the end is the contract with
-		/// the native side.
+		/// table is the address of a native array of pointer-sized slots, passed as a long. The slot
+		/// order written at the end is the contract with the native side.
 		/// </summary>
-		unsafe public void InitializeFunctionTable(int table)
+		unsafe public void InitializeFunctionTable(long table)
         {
 
             // If this type is missing, GetType returns null and the loop below throws a

@@ -128,6 +128,15 @@ static unsafe class Program
         using (var readerStream = new System.IO.StreamReader(WinRTLegacy.UnityFileStreams.OpenFileForReading(new Uri("ms-appdata:///local/Saves/Slot1.txt"))))
             Console.WriteLine("Read back from ms-appdata:///local/Saves/Slot1.txt: " + readerStream.ReadToEnd());
 
+        var table = (IntPtr*)NativeMemory.AllocZeroed(19 * (nuint)sizeof(IntPtr));
+        bridge.MethodTools.InitializeFunctionTable((long)table);
+        Console.WriteLine("Function table filled: InvokeMethod in slot 4 at 0x" + table[4].ToString("x"));
+        var invokeMethod = (delegate* unmanaged<long, long*, IntPtr, long>)table[4];
+        long endedTap = GCHandledObjects.ObjectToGCHandle(new TapGesture { State = GestureRecognitionState.Ended });
+        Console.WriteLine("InvokeMethod through the table with the tap entry point returned " + invokeMethod(tapHandle, &endedTap, (IntPtr)(delegate*<long, long*, long>)&DiscreteGestureRecognizer<TapGesture>.InvokeTapStateChanged));
+        Console.WriteLine("InvokeMethod through the table with 001's first callback returned " + invokeMethod(0, null, *(IntPtr*)(UnityEngine.Internal.Types.NativeHeap.data + 267228)));
+        NativeMemory.Free(table);
+
         Console.WriteLine("Same object: " + utils.CompareObjects(kept, GCHandledObjects.ObjectToGCHandle(GCHandledObjects.GCHandleToObject(kept))) + ", GC generations 0-" + utils.GCMaxGeneration() + ", " + utils.GCGetTotalMemory(false) + " bytes in use");
     }
 }

@@ -81,7 +81,7 @@ namespace BridgeInterface
 
     public interface IMethodTools
     {
-        void InitializeFunctionTable(int table);
+        void InitializeFunctionTable(long table);
     }
 
     public interface IObjectInstantiation
