@@ -34,6 +34,9 @@ namespace WinRTBridge
         {
         }
 
+        static int BlockOf(long handleId) { return (int)((handleId - 1) / BlockSize); }
+        static int SlotOf(long handleId) { return (int)((handleId - 1) % BlockSize); }
+
         static long Allocate(object o, int references)
         {
             if (o == null) return 0;
@@ -46,8 +49,8 @@ namespace WinRTBridge
                     freeIds.Push((long)(blocks.Count - 1) * BlockSize + slot + 1);
             }
             long handleId = freeIds.Pop();
-            var b = blocks[(int)((handleId - 1) / BlockSize)];
-            int i = (int)((handleId - 1) % BlockSize);
+            var b = blocks[BlockOf(handleId)];
+            int i = SlotOf(handleId);
             b.objects[i] = o;
             b.references[i] = references;
             b.used++;
@@ -73,12 +76,12 @@ namespace WinRTBridge
 
         public static void FreeGCHandledObject([In] long handleId)
         {
-            if (handleId != 0) blocks[(int)((handleId - 1) / BlockSize)].references[(handleId - 1) % BlockSize]--;
+            if (handleId != 0) blocks[BlockOf(handleId)].references[SlotOf(handleId)]--;
         }
 
         public static object GCHandleToObject([In] long handleId)
         {
-            return handleId == 0 ? null : blocks[(int)((handleId - 1) / BlockSize)].objects[(handleId - 1) % BlockSize];
+            return handleId == 0 ? null : blocks[BlockOf(handleId)].objects[SlotOf(handleId)];
         }
 
         public static object GCHandleToPinnedArrayObject([In] long handleId)
@@ -131,7 +134,7 @@ namespace WinRTBridge
         /// </summary>
         public void ValidateObject([In] long handleId, [In] int blockId, [In] int handleIdInBlock, [In] int referenceCount, [In] int ptrToReferences)
         {
-            long block = (handleId - 1) / BlockSize, slot = (handleId - 1) % BlockSize;
+            int block = BlockOf(handleId), slot = SlotOf(handleId);
             if (handleId <= 0 || block != blockId || slot != handleIdInBlock || block >= blocks.Count)
                 throw new InvalidOperationException("Handle " + handleId + " is not slot " + handleIdInBlock + " of block " + blockId);
             var b = blocks[blockId];
