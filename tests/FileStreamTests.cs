@@ -43,8 +43,14 @@ public class FileStreamTests
         stream.Flush();
         Assert.Equal(new byte[] { 1, 2 }, File.ReadAllBytes(file));
         stream.Write(new byte[] { 3 }, 0, 1);
+        stream.Position = 0;
+        stream.Write(new byte[] { 4 }, 0, 1);
+        stream.Flush();
+        Assert.Equal(new byte[] { 4, 2, 3 }, File.ReadAllBytes(file));
+        stream.Write(new byte[] { 5 }, 0, 1);
         stream.Dispose();
-        Assert.Equal(new byte[] { 3 }, File.ReadAllBytes(file));
+        stream.Dispose();
+        Assert.Equal(new byte[] { 4, 5, 3 }, File.ReadAllBytes(file));
     }
 
     [Fact]

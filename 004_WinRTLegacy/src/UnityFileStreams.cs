@@ -153,14 +153,15 @@ namespace WinRTLegacy
             public override void Flush()
             {
                 // An empty buffer writes nothing, so a stream disposed without writes leaves the
-                // file empty as created.
-                if (Length <= 0)
+                // file empty as created; a stream already disposed has no file and writes nothing.
+                if (file == null || Length <= 0)
                 {
                     return;
                 }
 
                 // Rewinds because the position sits at the end after writes; reading from there
                 // would copy nothing.
+                long position = Position;
                 Seek(0, SeekOrigin.Begin);
 
                 byte[] data = new byte[Length];
@@ -173,9 +174,9 @@ namespace WinRTLegacy
                     throw new Exception("Failed to write file");
                 }
 
-                // Clearing after a write means a second Flush with no new data is skipped instead
-                // of rewriting the file.
-                SetLength(0);
+                // The buffer is kept, so each Flush writes the whole file; later writes go on from
+                // where the caller left the position.
+                Position = position;
             }
 
             protected override void Dispose(bool disposing)
