@@ -146,6 +146,9 @@ public unsafe class BridgeTests
         Assert.Equal(new[] { 5, 12, 24 }, new[] { one.Length, two.Length, three.Length });
         Assert.IsType<float[,,]>(three.ArrayObject);
         Assert.NotEqual(0, three.Ptr);
+        var pairs = (IScriptingPinnedArray)O(bridge.ObjectInstantiation.CreateArray(H(typeof(KeyValuePair<IComparable, int>)), 2));
+        Assert.Equal(2, pairs.Length);
+        Assert.Equal(0, pairs.Ptr);
     }
 
     [Fact]

@@ -49,7 +49,7 @@ namespace WinRTBridge
                 {
                     // Only the element's own declared fields are checked, one level deep. A bool
                     // field counts as non-blittable because its marshalled size is not fixed.
-                    if (field.FieldType.GetTypeInfo().IsClass || field.FieldType == typeof(bool))
+                    if (field.FieldType.GetTypeInfo().IsClass || field.FieldType.GetTypeInfo().IsInterface || field.FieldType == typeof(bool))
                     {
                         blittable = false;
                         break;
