@@ -159,9 +159,9 @@ namespace WinRTLegacy
                     return;
                 }
 
+                long position = Position;
                 // Rewinds because the position sits at the end after writes; reading from there
                 // would copy nothing.
-                long position = Position;
                 Seek(0, SeekOrigin.Begin);
 
                 byte[] data = new byte[Length];
