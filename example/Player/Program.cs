@@ -134,7 +134,7 @@ static unsafe class Program
         var invokeMethod = (delegate* unmanaged<long, long*, IntPtr, long>)table[4];
         long endedTap = GCHandledObjects.ObjectToGCHandle(new TapGesture { State = GestureRecognitionState.Ended });
         Console.WriteLine("InvokeMethod through the table with the tap entry point returned " + invokeMethod(tapHandle, &endedTap, (IntPtr)(delegate*<long, long*, long>)&DiscreteGestureRecognizer<TapGesture>.InvokeTapStateChanged));
-        Console.WriteLine("InvokeMethod through the table with 001's first callback returned " + invokeMethod(0, null, *(IntPtr*)(UnityEngine.Internal.Types.NativeHeap.data + 267228)));
+        Console.WriteLine("InvokeMethod through the table with the Task binding's first callback returned " + invokeMethod(0, null, *(IntPtr*)(UnityEngine.Internal.Types.NativeHeap.data + 267228)));
         NativeMemory.Free(table);
 
         Console.WriteLine("Same object: " + utils.CompareObjects(kept, GCHandledObjects.ObjectToGCHandle(GCHandledObjects.GCHandleToObject(kept))) + ", GC generations 0-" + utils.GCMaxGeneration() + ", " + utils.GCGetTotalMemory(false) + " bytes in use");

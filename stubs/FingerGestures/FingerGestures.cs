@@ -1,4 +1,4 @@
-// Stand-in for the input plug-in that 002's scripts belong to, written from their callers: fingers,
+// Stand-in for the input plug-in that the input scripts belong to, written from their callers: fingers,
 // finger events and their detectors, gestures and their recognizers. It ships as source beside the
 // scripts and is built with them.
 using System;

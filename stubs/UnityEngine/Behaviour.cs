@@ -1,4 +1,4 @@
-// Stand-in for the engine's script side that 002's scripts use: components on game objects, the
+// Stand-in for the engine's script side that the input scripts use: components on game objects, the
 // messages sent to them, the frame clock (advanced by the host) and one math helper.
 using System;
 using System.Collections.Generic;

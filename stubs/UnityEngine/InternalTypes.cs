@@ -1,4 +1,4 @@
-// Stand-in for the engine's internal type support that the type bindings of 001 use: the base
+// Stand-in for the engine's internal type support that the type bindings use: the base
 // class of every binding, the native heap whose table they fill, and the native callbacks whose
 // pointers they store. The callbacks' names hide which member each one invokes; this stand-in does
 // not invoke any, and each returns -1, the "no result" value that the project's own invokers return.
