@@ -21,7 +21,7 @@ namespace WinRTBridge
         /// Gives internal code the concrete table type, where the GCHandles property exposes only
         /// the interface.
         /// </summary>
-        internal static GCHandleTable GetGCHandles()
+        internal static GCHandles GetGCHandles()
         {
             return _gcHandles;
         }
@@ -105,16 +105,16 @@ namespace WinRTBridge
         /// The services are static, so every BridgeImpl instance shares them; they are created when
         /// the type is first used, before GetInstance returns.
         /// </summary>
-        static ExceptionHandlingService _exceptionHandling = new ExceptionHandlingService();
-        static GCHandleTable _gcHandles = new GCHandleTable();
-        static MarshallingService _marshalling = new MarshallingService();
+        static ExceptionHandling _exceptionHandling = new ExceptionHandling();
+        static GCHandles _gcHandles = new GCHandles();
+        static Marshalling _marshalling = new Marshalling();
         static NativeMethodTable _methodTools = new NativeMethodTable();
         static ObjectInstantiator _objectInstantiation = new ObjectInstantiator();
         static TypeInformationProvider _typeInformation = new TypeInformationProvider();
         static UnityObjectTools _unityEngineObjectTools = new UnityObjectTools();
         static BridgeUtils _utils = new BridgeUtils();
-        static GCHandleConverter _GCHandledObjects = new GCHandleConverter();
-        static ArrayToolsService _arrayTools = new ArrayToolsService();
+        static GCHandledObjects _GCHandledObjects = new GCHandledObjects();
+        static ArrayTools _arrayTools = new ArrayTools();
 
         static BridgeImpl _bridge = null;
     }

@@ -110,15 +110,15 @@ namespace WinRTBridge
         /// </summary>
         public void ScriptingGUIContentToTempNativeGC(long content, BridgeInterface.ScriptingGUIContentToTempNativeDelegateGC callback)
         {
-            var guiContent = (UnityEngine.GUIContent)GCHandleConverter.GCHandleToObject(content);
-            callback.Invoke(guiContent.text == null ? "(Null)" : guiContent.text, guiContent.tooltip, GCHandleConverter.ObjectToGCHandle(guiContent.image));
+            var guiContent = (UnityEngine.GUIContent)GCHandledObjects.GCHandleToObject(content);
+            callback.Invoke(guiContent.text == null ? "(Null)" : guiContent.text, guiContent.tooltip, GCHandledObjects.ObjectToGCHandle(guiContent.image));
         }
 
         public bool CompareObjects(long a, long b)
         {
             // Compares with the object == operator, so this is reference identity of the two
             // resolved objects, not value equality.
-            return GCHandleConverter.GCHandleToObject(a) == GCHandleConverter.GCHandleToObject(b);
+            return GCHandledObjects.GCHandleToObject(a) == GCHandledObjects.GCHandleToObject(b);
         }
 
         public int GCMaxGeneration()

@@ -51,12 +51,12 @@ namespace WinRTBridge
 
         static object ToObject(long handle)
         {
-            return GCHandleConverter.GCHandleToObject(handle);
+            return GCHandledObjects.GCHandleToObject(handle);
         }
 
         static long ToHandle(object o)
         {
-            return GCHandleConverter.ObjectToGCHandle(o);
+            return GCHandledObjects.ObjectToGCHandle(o);
         }
         
         /// <summary>

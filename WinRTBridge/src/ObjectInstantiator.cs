@@ -12,9 +12,9 @@ namespace WinRTBridge
         {
             // typeHandle must resolve to a System.Type. A negative size makes Array.CreateInstance
             // throw.
-            System.Type type = (System.Type)GCHandleConverter.GCHandleToObject(typeHandle);
+            System.Type type = (System.Type)GCHandledObjects.GCHandleToObject(typeHandle);
             var array = new PinnedArrayWrapper(System.Array.CreateInstance(type, size));
-            return GCHandleConverter.ObjectToGCHandle(array);
+            return GCHandledObjects.ObjectToGCHandle(array);
         }
 
         /// <summary>
@@ -23,16 +23,16 @@ namespace WinRTBridge
         /// </summary>
         public long CreateArray2D(long typeHandle, int size1, int size2)
         {
-            System.Type type = (System.Type)GCHandleConverter.GCHandleToObject(typeHandle);
+            System.Type type = (System.Type)GCHandledObjects.GCHandleToObject(typeHandle);
             var array = new PinnedArrayWrapper(System.Array.CreateInstance(type, size1, size2));
-            return GCHandleConverter.ObjectToGCHandle(array);
+            return GCHandledObjects.ObjectToGCHandle(array);
         }
 
         public long CreateArray3D(long typeHandle, int size1, int size2, int size3)
         {
-            System.Type type = (System.Type)GCHandleConverter.GCHandleToObject(typeHandle);
+            System.Type type = (System.Type)GCHandledObjects.GCHandleToObject(typeHandle);
             var array = new PinnedArrayWrapper(System.Array.CreateInstance(type, size1, size2, size3));
-            return GCHandleConverter.ObjectToGCHandle(array);
+            return GCHandledObjects.ObjectToGCHandle(array);
 
         }
     }

@@ -64,7 +64,7 @@ namespace WinRTBridge
 
             return System.Text.Encoding.UTF8.GetString(bytes, 0, (int)length);
         }
-        public object ReadUnityEngineObject() { return GCHandleConverter.GCHandleToObject(_serializationReaderReadPPtr());}
+        public object ReadUnityEngineObject() { return GCHandledObjects.GCHandleToObject(_serializationReaderReadPPtr());}
         public object ReadGUIStyle()
         {
             // A fresh engine object is created and the native side fills it through its m_Ptr.

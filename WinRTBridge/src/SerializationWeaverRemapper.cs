@@ -19,7 +19,7 @@ namespace WinRTBridge
             var uObject = value as UnityEngine.Object;
             if (uObject != null)
             {
-                return GCHandleConverter.GCHandleToObject(remapper(uObject.m_InstanceID));
+                return GCHandledObjects.GCHandleToObject(remapper(uObject.m_InstanceID));
             }
             return null;
         }

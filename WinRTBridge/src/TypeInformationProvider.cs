@@ -11,12 +11,12 @@ namespace WinRTBridge
         public long CastScriptingObjectToScriptingArray(long objectWrapper)
         {
             // A non-array object still gets a wrapper, with Length 0 and Ptr 0.
-            return GCHandleConverter.ObjectToGCHandle(new PinnedArrayWrapper(GCHandleConverter.GCHandleToObject(objectWrapper)));
+            return GCHandledObjects.ObjectToGCHandle(new PinnedArrayWrapper(GCHandledObjects.GCHandleToObject(objectWrapper)));
         }
 
         public bool GetUnityType(long typeHandle, System.Int64 assemblyName, System.Int64 namespaze, System.Int64 name)
         {
-            Type t = (Type)GCHandleConverter.GCHandleToObject(typeHandle);
+            Type t = (Type)GCHandledObjects.GCHandleToObject(typeHandle);
             var result = AssemblyLoader.GetUnityType(t, (System.IntPtr)assemblyName, (System.IntPtr)namespaze, (System.IntPtr)name);
 
             return result;
@@ -24,7 +24,7 @@ namespace WinRTBridge
 
         public bool GetUnityTypeFromObject(long objectHandle, System.Int64 assemblyName, System.Int64 namespaze, System.Int64 name)
         {
-            var objectInstance = GCHandleConverter.GCHandleToObject(objectHandle);
+            var objectInstance = GCHandledObjects.GCHandleToObject(objectHandle);
             var type = objectInstance.GetType();
 
             return AssemblyLoader.GetUnityType(type, (System.IntPtr)assemblyName, (System.IntPtr)namespaze, (System.IntPtr)name);
@@ -32,10 +32,10 @@ namespace WinRTBridge
 
         public long CastObjectToArray(long objectHandle)
         {
-            var objectInstance = GCHandleConverter.GCHandleToObject(objectHandle);
+            var objectInstance = GCHandledObjects.GCHandleToObject(objectHandle);
             // A null object gives a null wrapper rather than an empty one.
             var array = objectInstance != null ? new PinnedArrayWrapper(objectInstance) : null;
-            return GCHandleConverter.ObjectToGCHandle(array);
+            return GCHandledObjects.ObjectToGCHandle(array);
         }
 
     }

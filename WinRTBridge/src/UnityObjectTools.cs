@@ -12,9 +12,9 @@ namespace WinRTBridge
         public void ScriptingObjectSetReferenceDataCachedPtr(object objectWrapper, int cachedPtr) {((UnityEngine.Object)objectWrapper).m_CachedPtr = cachedPtr;}
         public int ScriptingObjectGetReferenceDataInstanceID(object objectWrapper) {return ((UnityEngine.Object)objectWrapper).m_InstanceID;}
         public void ScriptingObjectSetReferenceDataInstanceID(object objectWrapper, int instanceID) {((UnityEngine.Object)objectWrapper).m_InstanceID = instanceID;}
-        public int ScriptingObjectGetReferenceDataCachedPtrGC(long objectWrapper) { return ScriptingObjectGetReferenceDataCachedPtr(GCHandleConverter.GCHandleToObject(objectWrapper));}
-        public void ScriptingObjectSetReferenceDataCachedPtrGC(long objectWrapper, int cachedPtr) {ScriptingObjectSetReferenceDataCachedPtr(GCHandleConverter.GCHandleToObject(objectWrapper), cachedPtr);}
-        public int ScriptingObjectGetReferenceDataInstanceIDGC(long objectWrapper) { return ScriptingObjectGetReferenceDataInstanceID(GCHandleConverter.GCHandleToObject(objectWrapper));}
-        public void ScriptingObjectSetReferenceDataInstanceIDGC(long objectWrapper, int instanceID) { ScriptingObjectSetReferenceDataInstanceID(GCHandleConverter.GCHandleToObject(objectWrapper), instanceID);}
+        public int ScriptingObjectGetReferenceDataCachedPtrGC(long objectWrapper) { return ScriptingObjectGetReferenceDataCachedPtr(GCHandledObjects.GCHandleToObject(objectWrapper));}
+        public void ScriptingObjectSetReferenceDataCachedPtrGC(long objectWrapper, int cachedPtr) {ScriptingObjectSetReferenceDataCachedPtr(GCHandledObjects.GCHandleToObject(objectWrapper), cachedPtr);}
+        public int ScriptingObjectGetReferenceDataInstanceIDGC(long objectWrapper) { return ScriptingObjectGetReferenceDataInstanceID(GCHandledObjects.GCHandleToObject(objectWrapper));}
+        public void ScriptingObjectSetReferenceDataInstanceIDGC(long objectWrapper, int instanceID) { ScriptingObjectSetReferenceDataInstanceID(GCHandledObjects.GCHandleToObject(objectWrapper), instanceID);}
     }
 }
