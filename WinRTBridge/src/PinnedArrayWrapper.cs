@@ -72,8 +72,7 @@ namespace WinRTBridge
                     return 0;
                 }
 
-                IntPtr intPtr = handle.AddrOfPinnedObject();
-                return intPtr.ToInt64();
+                return handle.AddrOfPinnedObject().ToInt64();
             }
         }
         /// <summary>

@@ -62,7 +62,7 @@ namespace WinRTBridge
 
             Align();
 
-            return System.Text.Encoding.UTF8.GetString(bytes, 0, (int)length);
+            return System.Text.Encoding.UTF8.GetString(bytes, 0, length);
         }
         public object ReadUnityEngineObject() { return GCHandledObjects.GCHandleToObject(_serializationReaderReadPPtr());}
         public object ReadGUIStyle()

@@ -93,8 +93,7 @@ namespace WinRTBridge
         }
 
         public void WriteListOfByte(List<byte> value) {
-            var valueArray = value != null ? value.ToArray() : null;
-            WriteArrayOfByte(valueArray);
+            WriteArrayOfByte(value != null ? value.ToArray() : null);
         }
 
     }

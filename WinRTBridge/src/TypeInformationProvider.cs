@@ -17,9 +17,7 @@ namespace WinRTBridge
         public bool GetUnityType(long typeHandle, System.Int64 assemblyName, System.Int64 namespaze, System.Int64 name)
         {
             Type t = (Type)GCHandledObjects.GCHandleToObject(typeHandle);
-            var result = AssemblyLoader.GetUnityType(t, (System.IntPtr)assemblyName, (System.IntPtr)namespaze, (System.IntPtr)name);
-
-            return result;
+            return AssemblyLoader.GetUnityType(t, (System.IntPtr)assemblyName, (System.IntPtr)namespaze, (System.IntPtr)name);
         }
 
         public bool GetUnityTypeFromObject(long objectHandle, System.Int64 assemblyName, System.Int64 namespaze, System.Int64 name)
