@@ -28,34 +28,34 @@ public abstract class DiscreteGestureRecognizer<T> : GestureRecognizerTS<T> wher
 	/// </summary>
 	public static unsafe long InvokeLongPressStateChanged(long instance, long* args)
 	{
-		var __this = (DiscreteGestureRecognizer<LongPressGesture>) GCHandledObjects.GCHandleToObject(instance);
-		var arg0 = (Gesture) GCHandledObjects.GCHandleToObject(*args++);
-		__this.OnStateChanged(arg0);
+		var recognizer = (DiscreteGestureRecognizer<LongPressGesture>) GCHandledObjects.GCHandleToObject(instance);
+		var gesture = (Gesture) GCHandledObjects.GCHandleToObject(*args);
+		recognizer.OnStateChanged(gesture);
 		// The return value is always -1.
 		return -1;
 	}
 
 	public static unsafe long InvokePointCloudStateChanged(long instance, long* args)
 	{
-		var __this = (DiscreteGestureRecognizer<PointCloudGesture>) GCHandledObjects.GCHandleToObject(instance);
-		var arg0 = (Gesture) GCHandledObjects.GCHandleToObject(*args++);
-		__this.OnStateChanged(arg0);
+		var recognizer = (DiscreteGestureRecognizer<PointCloudGesture>) GCHandledObjects.GCHandleToObject(instance);
+		var gesture = (Gesture) GCHandledObjects.GCHandleToObject(*args);
+		recognizer.OnStateChanged(gesture);
 		return -1;
 	}
 
 	public static unsafe long InvokeSwipeStateChanged(long instance, long* args)
 	{
-		var __this = (DiscreteGestureRecognizer<SwipeGesture>) GCHandledObjects.GCHandleToObject(instance);
-		var arg0 = (Gesture) GCHandledObjects.GCHandleToObject(*args++);
-		__this.OnStateChanged(arg0);
+		var recognizer = (DiscreteGestureRecognizer<SwipeGesture>) GCHandledObjects.GCHandleToObject(instance);
+		var gesture = (Gesture) GCHandledObjects.GCHandleToObject(*args);
+		recognizer.OnStateChanged(gesture);
 		return -1;
 	}
 
 	public static unsafe long InvokeTapStateChanged(long instance, long* args)
 	{
-		var __this = (DiscreteGestureRecognizer<TapGesture>) GCHandledObjects.GCHandleToObject(instance);
-		var arg0 = (Gesture) GCHandledObjects.GCHandleToObject(*args++);
-		__this.OnStateChanged(arg0);
+		var recognizer = (DiscreteGestureRecognizer<TapGesture>) GCHandledObjects.GCHandleToObject(instance);
+		var gesture = (Gesture) GCHandledObjects.GCHandleToObject(*args);
+		recognizer.OnStateChanged(gesture);
 		return -1;
 	}
 }
