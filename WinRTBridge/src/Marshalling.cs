@@ -280,12 +280,12 @@ namespace WinRTBridge
             return ToHandle(new WebCamDevice { m_Name = (string)name, m_Flags = flags });
         }
         
-        public void MarshallNativeMonoCollisionTo([In] float rvx, [In] float rvy, [In] float rvz, [In] long rigidbody, [In] long collder, [In] long contacts, [In] long dest)
+        public void MarshallNativeMonoCollisionTo([In] float rvx, [In] float rvy, [In] float rvz, [In] long rigidbody, [In] long collider, [In] long contacts, [In] long dest)
         {
             var collision = (Collision)ToObject(dest);
             collision.m_RelativeVelocity = new Vector3(rvx, rvy, rvz);
             collision.m_Rigidbody = (Rigidbody)ToObject(rigidbody);
-            collision.m_Collider = (Collider)ToObject(collder);
+            collision.m_Collider = (Collider)ToObject(collider);
             collision.m_Contacts = (ContactPoint[])ArrayTools.GetArray(contacts);
         }
         

@@ -181,7 +181,7 @@ namespace BridgeInterface
         long MarshallNativeMonoContactPointTo(float px, float py, float pz, float nx, float ny, float nz, long thisCollider, long otherCollider);
         void MarshallNativeMonoTreePrototypeTo(long prefab, float bendFactor, long dest);
         long MarshallNativeMonoWebCamDeviceTo(object name, int flags);
-        void MarshallNativeMonoCollisionTo(float rvx, float rvy, float rvz, long rigidbody, long collder, long contacts, long dest);
+        void MarshallNativeMonoCollisionTo(float rvx, float rvy, float rvz, long rigidbody, long collider, long contacts, long dest);
         void MarshallNativeLightmapDataMonoTo(long lightmap, long indirectLightmap, long dest);
         void MarshallNativeMonoDetailPrototype1To(long prototype, long prototypeTexture, float healthyColorR, float healthyColorG, float healthyColorB, float healthyColorA, float dryColorR, float dryColorG, float dryColorB, float dryColorA, long dest);
         void MarshallNativeMonoDetailPrototype2To(float minWidth, float maxWidth, float minHeight, float maxHeight, float noiseSpread, float bendFactor, int renderMode, int usePrototypeMesh, long dest);
